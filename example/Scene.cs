@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 var scene = new Scene();
-while (Application.isPlaying && Console.ReadLine() is string line)
+while (Application.isPlaying && Console.ReadLine() is { } line)
 {
     Console.WriteLine(scene.Frame(line));
 }
@@ -31,9 +31,9 @@ public class Scene
         Input.key = line == "esc" ? KeyCode.Escape : null;
         Call(player, "FixedUpdate");
         ball.transform.position += new Vector3(ball.velocity * 0.02f, 0);
-        if (line == "pickup")
+        if (line == "pickup" && pickups.Find(p => p.activeSelf) is { } touched)
         {
-            Call(player, "OnTriggerEnter2D", new Collider2D { gameObject = pickups.Find(p => p.activeSelf) });
+            Call(player, "OnTriggerEnter2D", new Collider2D { gameObject = touched });
         }
         Call(player, "Update");
         Call(camera, "LateUpdate");

@@ -46,8 +46,7 @@ public class PlayerController : MonoBehaviour
         {
             score = score + 1;
             UpdateText();
-            // The short delay leaves the pickup in place briefly, so touching it again before it
-            // is gone counts it twice.
+            collision.gameObject.SetActive(false);
             Destroy(collision.gameObject, 0.2f);
         }
     }

@@ -26,7 +26,7 @@ public class MonoBehaviour
     public GameObject gameObject = new();
     public Transform transform => gameObject.transform;
 
-    // No clock runs here, so the delay never ends.
+    // No clock runs here: the delay never ends.
     public static void Destroy(object obj, float delay)
     {
     }

@@ -15,8 +15,10 @@ public class GameTests : Scene
     {
         Call(player, "OnTriggerEnter2D", new Collider2D());
         Assert.StartsWith("Score: 0 camera", Frame(""));
-        pickups.ForEach(p => Frame("pickup"));
-        Assert.StartsWith("Score: 3 You win! shadow", Frame("1 1"));
+        Frame("pickup");
+        Assert.Matches("Score: 2.*pickups 1", Frame("pickup"));
+        Assert.StartsWith("Score: 3 You win! shadow", Frame("pickup"));
+        Frame("1 1");
         Assert.Equal(Vector2.Zero, ball.velocity);
     }
 
